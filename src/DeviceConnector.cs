@@ -227,7 +227,6 @@ namespace MelraTix
             {
                 UART.PortName = port;
                 UART.Open();
-                UART.ReceivedBytesThreshold = 1;
                 // Each single-byte Read throws TimeoutException after 500 ms of silence. That is
                 // how the read loops end when the monitor stays quiet.
                 UART.ReadTimeout = 500;
@@ -287,7 +286,6 @@ namespace MelraTix
                 {
                     UART.PortName = port;
                     UART.Open();
-                    UART.ReceivedBytesThreshold = 1;
                     UART.ReadTimeout = 500;
                 }
 
@@ -341,7 +339,6 @@ namespace MelraTix
             {
                 UART.PortName = port;
                 UART.Open();
-                UART.ReceivedBytesThreshold = 1;
                 UART.ReadTimeout = 500;
 
                 char STX = (char)0x02;
@@ -386,7 +383,6 @@ namespace MelraTix
             {
                 UART.PortName = port;
                 UART.Open();
-                UART.ReceivedBytesThreshold = 1;
                 UART.ReadTimeout = 500;
 
                 char STX = (char)0x02;
@@ -466,7 +462,6 @@ namespace MelraTix
             {
                 UART.PortName = port;
                 UART.Open();
-                UART.ReceivedBytesThreshold = 1;
                 // Allows up to 10 s for each reply byte while the memory is erased.
                 UART.ReadTimeout = 10000;
 
@@ -513,7 +508,6 @@ namespace MelraTix
             {
                 UART.PortName = port;
                 UART.Open();
-                UART.ReceivedBytesThreshold = 1;
                 UART.ReadTimeout = 500;
 
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
+using Color = iTextSharp.text.BaseColor;
 
 namespace MelraTix
 {
@@ -174,7 +175,7 @@ namespace MelraTix
             cb.ShowTextAligned (PdfContentByte.ALIGN_RIGHT, row.PULS.ToString (), 260, startPositionY + positionIndexY * -14.2f, 0);
             cb.ShowTextAligned (PdfContentByte.ALIGN_RIGHT, row.PULSDRUCK.ToString (), 308, startPositionY + positionIndexY * -14.2f, 0);
             if (row.ARRYTHMIE) {
-                iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (MelraTix.Properties.Resources.PrintAr, Color.WHITE);
+                iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (Png (MelraTix.Properties.Resources.PrintAr));
                 img.ScaleAbsolute (14, 13);
                 // The 13 pt high icon starts 2 pt below the text baseline so it lines up with the
                 // 8 pt text.
@@ -184,7 +185,7 @@ namespace MelraTix
             }
 
             if (row.AFIB) {
-                iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (MelraTix.Properties.Resources.Afib1, Color.WHITE);
+                iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (Png (MelraTix.Properties.Resources.Afib1));
                 img.ScaleAbsolute (14, 13);
                 float positionY = startPositionY-2 + positionIndexY * -14.2f;
                 img.SetAbsolutePosition (345, positionY);
@@ -234,6 +235,16 @@ namespace MelraTix
 
             }
             cb.EndText ();
+        }
+
+        /// <summary>
+        /// The bitmap as PNG bytes, the form in which iTextSharp takes an image.
+        /// </summary>
+        private static byte[] Png(System.Drawing.Bitmap bitmap) {
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream ()) {
+                bitmap.Save (stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray ();
+            }
         }
 
         public void CloseDocument() {
@@ -372,7 +383,7 @@ namespace MelraTix
             cb.Fill ();
 
             // blue border
-            cb.SetColorStroke (Color.BLACK);
+            cb.SetColorStroke (Color.Black);
             cb.Rectangle (30, 430 - offsetY, 550, height);
             cb.SetColorStroke (new Color (24, 47, 121));
             cb.Stroke ();
@@ -380,7 +391,7 @@ namespace MelraTix
             BaseFont bf = BaseFont.CreateFont (BaseFont.HELVETICA, BaseFont.CP1252, false);
             cb.BeginText ();
             cb.SetFontAndSize (bf, 6);
-            cb.SetColorFill (Color.BLACK);
+            cb.SetColorFill (Color.Black);
             // time
             if (messungen != null) {
                 for (int i = 0; i < messungen.Length; i++) {
@@ -392,13 +403,13 @@ namespace MelraTix
                     // Arrhythmia icons appear only in the pulse chart, so each flag is shown once.
                     if (messungTyp == 2) {
                         if (messungen [i].ARRYTHMIE) {
-                            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (MelraTix.Properties.Resources.PrintAr, Color.WHITE);
+                            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (Png (MelraTix.Properties.Resources.PrintAr));
                             img.ScaleAbsolute (8, 8);
                             img.SetAbsolutePosition (76 + i * 8, 493 - offsetY);
                             cb.AddImage (img);
                         }
                         if (messungen [i].AFIB) {
-                            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (MelraTix.Properties.Resources.Afib1, Color.WHITE);
+                            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance (Png (MelraTix.Properties.Resources.Afib1));
                             img.ScaleAbsolute (8, 8);
                             img.SetAbsolutePosition (76 + i * 8, 485 - offsetY);
                             cb.AddImage (img);
@@ -453,7 +464,7 @@ namespace MelraTix
                 cb.ShowTextAligned (PdfContentByte.ALIGN_LEFT, scaleMark.ToString (), 33, (Single)sm, 0);
                 cb.EndText ();
 
-                cb.SetColorStroke (Color.LIGHT_GRAY);
+                cb.SetColorStroke (Color.LightGray);
                 cb.MoveTo (80, (Single)sm);
                 cb.LineTo (579, (Single)sm);
                 cb.Stroke ();
@@ -468,7 +479,7 @@ namespace MelraTix
                 cb.ShowTextAligned (PdfContentByte.ALIGN_LEFT, scaleMark.ToString (), 33, (Single)sm, 0);
                 cb.EndText ();
 
-                cb.SetColorStroke (Color.GRAY);
+                cb.SetColorStroke (Color.Gray);
                 cb.MoveTo (80, (Single)sm);
                 cb.LineTo (579, (Single)sm);
                 cb.Stroke ();
@@ -476,7 +487,7 @@ namespace MelraTix
 
 
             // write messungen
-            cb.SetColorStroke (Color.RED);
+            cb.SetColorStroke (Color.Red);
 
             if (messungen != null) {
 
@@ -496,7 +507,7 @@ namespace MelraTix
                         cb.MoveTo (positionX + 2, 470 - offsetY);
                         cb.LineTo (positionX + 2, 470 - offsetY + height - 1);
                         cb.Stroke ();
-                        cb.SetColorStroke (Color.RED);
+                        cb.SetColorStroke (Color.Red);
                     }
 
                     //pulsdruck
