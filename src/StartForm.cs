@@ -22,7 +22,7 @@ namespace MelraTix
 
         public static string ApplicationPath
         {
-            get { return Path.GetDirectoryName( typeof( StartForm ).Assembly.Location ); }
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         public static string UserDataFolder
@@ -230,6 +230,8 @@ namespace MelraTix
                     this.LoadData();
                 }
             }
+            // The closed window no longer takes the monitor's ID.
+            DeviceConnector.pers = null;
         }
 
         private void btnImportieren_Click( object sender, EventArgs e )

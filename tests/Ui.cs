@@ -40,6 +40,9 @@ namespace MelraTix.Tests
         {
             Properties.Settings.Default.INSTALLATION_DATE = DateTime.Now.Date.ToShortDateString();
             Properties.Settings.Default.POLL_TRIGGER = "false";
+            DeviceConnector connector = DeviceConnector.Instance;
+            connector.shouldReadData = connector.shouldDeleteData = connector.shouldWriteId = false;
+            typeof(DeviceConnector).GetField("count", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(connector, 0);
             Directory.CreateDirectory(StartForm.UserDataFolder);
             File.Delete(StartForm.DataFile);
             timer.Tick += (s, e) => AnswerDialogs();
@@ -49,7 +52,12 @@ namespace MelraTix.Tests
         /// <summary>Handles the next window of type T with the given action (on its own thread).</summary>
         public void On<T>(Action<T> action) where T : Form
         {
-            handlers[typeof(T)] = f => action((T)f);
+            On(typeof(T), f => action((T)f));
+        }
+
+        public void On(Type form, Action<Form> action)
+        {
+            handlers[form] = action;
         }
 
         public StartForm Start(params string[] args)
@@ -145,7 +153,7 @@ namespace MelraTix.Tests
             return null;
         }
 
-        private static IEnumerable<Button> ButtonsOf(Control control)
+        public static IEnumerable<Button> ButtonsOf(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => (c is Button ? new[] { (Button)c } : Enumerable.Empty<Button>()).Concat(ButtonsOf(c)));
         }
@@ -153,8 +161,10 @@ namespace MelraTix.Tests
         private static string TextOf(Control control)
         {
             FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            string text = message != null ? (string)message.GetValue(control) : control.Text;
-            return string.Join(" ", new[] { text }.Concat(control.Controls.Cast<Control>().Where(c => !(c is Button)).Select(TextOf)).Where(t => t.Length > 0));
+            if (message != null)
+                return (string)message.GetValue(control);
+            return string.Join(" ", control.Controls.Cast<Control>().Where(c => !(c is Button))
+                .Select(c => c.Controls.Count > 0 ? TextOf(c) : c.Text).Where(t => t.Length > 0));
         }
 
         public void Dispose()
