@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using MelraTix.Properties;
@@ -221,6 +222,46 @@ namespace MelraTix.Tests
                 Ui.Click(debug, "btnSave");
                 Settings.Default.Reload();
                 Assert.Equal(installed + " True", Settings.Default.INSTALLATION_DATE + " " + Settings.Default.POLL_TRIGGER);
+            }
+        }
+
+        [Fact]
+        public void EachReportFindsItsTemplateInEveryCulture()
+        {
+            BraverexDaten daten = new BraverexDaten();
+            BraverexDaten.MESSUNGRow[] readings = { BraverexDatenTests.Reading(daten, 1, DateTime.Now) };
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                foreach (string name in new[] { "de-DE", "fr-FR", "it-IT", "es-ES", "en-US" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+                    PDFEditor.AuswertungMitMedikamente(readings, new BraverexDaten.MEDIKAMENTRow[0], name);
+                    PDFEditor.AuswertungOhneMedikamente(readings, name);
+                    PDFEditor.AuswertungGrafisch(readings, name);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AnEditedRemarkIsSaved()
+        {
+            BraverexDaten daten = new BraverexDaten();
+            BraverexDatenTests.Reading(daten, 1, DateTime.Now.Date);
+            using (Ui ui = new Ui())
+            {
+                daten.WriteXml(StartForm.DataFile);
+                StartForm start = ui.Start();
+                DataGridView grid = start.dgvMessungen;
+                grid.CurrentCell = grid.Rows[0].Cells["clmBemerkung"];
+                Assert.True(grid.BeginEdit(false));
+                grid.EditingControl.Text = "vor dem Essen";
+                grid.EndEdit();
+                Assert.Equal("vor dem Essen", Saved().MESSUNG.Single().BEMERKUNG);
             }
         }
     }
