@@ -21,6 +21,14 @@ namespace MelraTix.Tests
             return row;
         }
 
+        /// <summary>The program's data file as it was last saved.</summary>
+        internal static BraverexDaten Saved()
+        {
+            BraverexDaten daten = new BraverexDaten();
+            daten.ReadXml(StartForm.DataFile);
+            return daten;
+        }
+
         [Fact]
         public void HinweiseListsTheFlagsInTheOrderOfTheHintIcons()
         {

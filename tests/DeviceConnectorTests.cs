@@ -20,13 +20,6 @@ namespace MelraTix.Tests
             "{\"user\": 1, \"time\": \"" + Yesterday + " 08:30\", \"sys\": 128, \"dia\": 82, \"pulse\": 70, \"afib\": true, \"cuff\": true}," +
             "{\"user\": 2, \"time\": \"" + Yesterday + " 09:15\", \"sys\": 151, \"dia\": 96, \"pulse\": 81, \"arrhythmia\": true, \"movement\": true, \"ks\": true}";
 
-        private static BraverexDaten Saved()
-        {
-            BraverexDaten daten = new BraverexDaten();
-            daten.ReadXml(StartForm.DataFile);
-            return daten;
-        }
-
         private static string Describe(BraverexDaten daten)
         {
             return string.Join(" | ", daten.MESSUNG.OrderBy(m => m.MESSDATUM).Select(m => string.Join(" ",
@@ -43,13 +36,13 @@ namespace MelraTix.Tests
                 Ui.Click(start, "btnImportieren");
                 ui.Pass();
                 string expected = "1 DC0001 " + Yesterday + " 08:30 128 82 70 46 01100 | 2 DC0001 " + Yesterday + " 09:15 151 96 81 55 10011";
-                Assert.Equal(expected, Describe(Saved()));
+                Assert.Equal(expected, Describe(BraverexDatenTests.Saved()));
                 Assert.Equal(new[] { Resources.DATAERFOLG }, ui.Seen);
                 Assert.Single(start.bindingMessung);
 
                 Ui.Click(start, "btnImportieren");
                 ui.Pass();
-                Assert.Equal(expected, Describe(Saved()));
+                Assert.Equal(expected, Describe(BraverexDatenTests.Saved()));
                 Assert.Equal(2, ui.Seen.Count(s => s == Resources.DATAERFOLG));
             }
         }
@@ -63,7 +56,7 @@ namespace MelraTix.Tests
                 StartForm start = ui.Start();
                 Ui.Click(start, "btnImportieren");
                 ui.Pass();
-                Assert.Equal("1 DC0001 " + Yesterday + " 08:30 128 82 70 46 00000 | 2 DC0001 " + Yesterday + " 09:15 151 96 81 55 00001", Describe(Saved()));
+                Assert.Equal("1 DC0001 " + Yesterday + " 08:30 128 82 70 46 00000 | 2 DC0001 " + Yesterday + " 09:15 151 96 81 55 00001", Describe(BraverexDatenTests.Saved()));
             }
         }
 
@@ -97,7 +90,7 @@ namespace MelraTix.Tests
                 Ui.Click(start, "btnImportieren");
                 ui.Pass();
                 Assert.Equal(new[] { Resources.ID_AENDERN_FRAGE, Resources.DATAERFOLG }, ui.Seen);
-                BraverexDaten saved = Saved();
+                BraverexDaten saved = BraverexDatenTests.Saved();
                 Assert.Equal(new[] { "DC0001", "DC0001" }, saved.MESSUNG.Select(m => m.DEVICE_ID));
                 Assert.Equal("", saved.PERSON.FindByPERSON_ID(1).NAME);
             }

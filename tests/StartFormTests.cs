@@ -41,13 +41,6 @@ namespace MelraTix.Tests
             }
         }
 
-        private static BraverexDaten Saved()
-        {
-            BraverexDaten daten = new BraverexDaten();
-            daten.ReadXml(StartForm.DataFile);
-            return daten;
-        }
-
         [Fact]
         public void APersonsNamesAndMedicationsAreSaved()
         {
@@ -72,7 +65,7 @@ namespace MelraTix.Tests
                 });
                 Ui.Click(start, "btnBenutzerBearbeiten");
 
-                BraverexDaten saved = Saved();
+                BraverexDaten saved = BraverexDatenTests.Saved();
                 Assert.Equal("Erika Muster", saved.PERSON.FindByPERSON_ID(1).VORNAME + " " + saved.PERSON.FindByPERSON_ID(1).NAME);
                 Assert.Equal(new[] { "1 Ramipril 5 mg 01.11.2026", "2 Aspirin 100 mg " },
                     saved.MEDIKAMENT.Select(m => m.PERSON_ID + " " + m.MEDIKAMENT + " " + m.DOSIERUNG + " " + (m.IsVONNull() ? "" : m.VON.ToString("dd.MM.yyyy"))).OrderBy(t => t));
@@ -98,7 +91,7 @@ namespace MelraTix.Tests
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["clmSys"].Value == 102);
                     row.Cells[0].Value = true;
                     Ui.Click(loeschen, "btnLoeschen");
-                    Assert.Equal(new[] { 101, 103, 104 }, Saved().MESSUNG.Select(m => m.SYSTOLE).OrderBy(v => v));
+                    Assert.Equal(new[] { 101, 103, 104 }, BraverexDatenTests.Saved().MESSUNG.Select(m => m.SYSTOLE).OrderBy(v => v));
 
                     Ui.Field<RadioButton>(loeschen, "rbZeitraum").Checked = true;
                     Ui.Field<DateTimePicker>(loeschen, "dtVon").Value = DateTime.Now.Date.AddDays(-35);
@@ -107,7 +100,7 @@ namespace MelraTix.Tests
                     loeschen.Close();
                 });
                 Ui.Click(start, "btnMessungenLoeschen");
-                Assert.Equal(new[] { 101, 104 }, Saved().MESSUNG.Select(m => m.SYSTOLE).OrderBy(v => v));
+                Assert.Equal(new[] { 101, 104 }, BraverexDatenTests.Saved().MESSUNG.Select(m => m.SYSTOLE).OrderBy(v => v));
                 Assert.Equal(new[] { 104, 101 }, Shown(start));
             }
         }
@@ -261,7 +254,7 @@ namespace MelraTix.Tests
                 Assert.True(grid.BeginEdit(false));
                 grid.EditingControl.Text = "vor dem Essen";
                 grid.EndEdit();
-                Assert.Equal("vor dem Essen", Saved().MESSUNG.Single().BEMERKUNG);
+                Assert.Equal("vor dem Essen", BraverexDatenTests.Saved().MESSUNG.Single().BEMERKUNG);
             }
         }
     }
