@@ -105,6 +105,7 @@ namespace MelraTix
         private void brnSpeicher_Click(object sender, EventArgs e)
         {
             dgvMedikament.EndEdit();
+            mEDIKAMENTBindingSource.EndEdit();
             pRow.VORNAME = txtVorname.Text;
             pRow.NAME = txtNachanme.Text;
             foreach (BraverexDaten.MEDIKAMENTRow row in braverexDaten.MEDIKAMENT)
@@ -166,7 +167,7 @@ namespace MelraTix
                 // The new-row placeholder can't be removed.
                 if (!r.IsNewRow)
                 {
-                    dgvMedikament.Rows.RemoveAt(r.Index);
+                    mEDIKAMENTBindingSource.RemoveAt(r.Index);
                 }
             }
         }

@@ -57,10 +57,24 @@ namespace MelraTix.Tests
                 {
                     pers.txtVorname.Text = "Erika";
                     pers.txtNachanme.Text = "Muster";
-                    // The medication grid's own copy, as the grid's delete and new row leave it.
-                    BraverexDaten eigene = Ui.Field<BraverexDaten>(pers, "braverexDaten");
-                    eigene.MEDIKAMENT.Rows[0].Delete();
-                    eigene.MEDIKAMENT.Rows.Add(null, "Ramipril", "5 mg", new DateTime(2026, 11, 1));
+                    // A medication typed into the grid's new row.
+                    DataGridView grid = pers.dgvMedikament;
+                    Ui.Type(grid, grid.NewRowIndex, 0, "Ramipril");
+                    int neu = grid.CurrentCell.RowIndex;
+                    Ui.Type(grid, neu, 1, new DateTime(2026, 11, 1).ToShortDateString());
+                    Ui.Type(grid, neu, 3, "5 mg");
+                    Ui.Click(pers, "btnSpeicher");
+                });
+                Ui.Click(start, "btnBenutzerBearbeiten");
+                ui.On<PersDaten>(pers =>
+                {
+                    // The old medication deleted, and the empty row that Mono adds above a new row
+                    // typed into.
+                    DataGridView grid = pers.dgvMedikament;
+                    grid.ClearSelection();
+                    foreach (DataGridViewRow row in grid.Rows)
+                        row.Selected = !row.IsNewRow && (string)row.Cells[0].FormattedValue != "Ramipril";
+                    Ui.Click(pers, "btnDeleteLine");
                     Ui.Click(pers, "btnSpeicher");
                 });
                 Ui.Click(start, "btnBenutzerBearbeiten");
@@ -250,10 +264,7 @@ namespace MelraTix.Tests
                 daten.WriteXml(StartForm.DataFile);
                 StartForm start = ui.Start();
                 DataGridView grid = start.dgvMessungen;
-                grid.CurrentCell = grid.Rows[0].Cells["clmBemerkung"];
-                Assert.True(grid.BeginEdit(false));
-                grid.EditingControl.Text = "vor dem Essen";
-                grid.EndEdit();
+                Ui.Type(grid, 0, grid.Columns["clmBemerkung"].Index, "vor dem Essen");
                 Assert.Equal("vor dem Essen", BraverexDatenTests.Saved().MESSUNG.Single().BEMERKUNG);
             }
         }

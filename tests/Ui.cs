@@ -27,6 +27,9 @@ namespace MelraTix.Tests
 
         private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
+
+        /// <summary>The first error of an answer; its window is closed, so the test goes on.</summary>
+        private Exception failure;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
         static Ui()
@@ -90,6 +93,15 @@ namespace MelraTix.Tests
             ((Button)owner.GetType().GetField(buttonField, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner)).PerformClick();
         }
 
+        /// <summary>Types the text into a grid's cell as a user does: the cell made current, edited, left.</summary>
+        public static void Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Assert.True(grid.BeginEdit(false));
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         public static T Field<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
@@ -130,7 +142,11 @@ namespace MelraTix.Tests
                 handled.Add(form);
                 lock (Seen)
                     Seen.Add(TextOf(form));
-                form.BeginInvoke(answer, form);
+                form.BeginInvoke((Action)(() =>
+                {
+                    try { answer(form); }
+                    catch (Exception ex) { failure = failure ?? ex; form.Close(); }
+                }));
             }
         }
 
@@ -173,6 +189,8 @@ namespace MelraTix.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Close();
             Pump(100);
+            if (failure != null)
+                throw failure;
         }
     }
 }
