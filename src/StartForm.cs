@@ -279,7 +279,7 @@ namespace MelraTix
 
         private void btnGrafisch_Click( object sender, EventArgs e )
         {
-            PDFEditor.AuswertungGrafisch( this.ShownRows, this.PersonName );
+            PDFEditor.AuswertungGrafisch( this.ShownRows.OrderBy( m => m.MESSDATUM ).ToArray(), this.PersonName );
         }
 
         private void dgvMessungen_CellEndEdit( object sender, DataGridViewCellEventArgs e )

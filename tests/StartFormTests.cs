@@ -150,6 +150,9 @@ namespace MelraTix.Tests
             row.BEMERKUNG = "nach dem Laufen";
             row.ARRYTHMIE = true;
             BraverexDatenTests.Reading(daten, 2, DateTime.Now.Date.AddHours(8), 222, 99, 88);
+            // 70 readings of the person in all, the older the lower; the chart shows the newest 63.
+            for (int i = 1; i < 70; i++)
+                BraverexDatenTests.Reading(daten, 1, DateTime.Now.Date.AddHours(-i), 150 - i);
             using (Ui ui = new Ui())
             {
                 daten.WriteXml(StartForm.DataFile);
@@ -167,8 +170,14 @@ namespace MelraTix.Tests
                 Assert.Contains(" 151 96 77 55 nach dem Laufen ", mit);
 
                 string grafisch = Report(start, "btnGrafisch");
-                Assert.StartsWith("Erika Muster " + DateTime.Now.Date.AddHours(7).ToShortDateString(), grafisch);
+                DateTime oldest = DateTime.Now.Date.AddHours(-62);
+                Assert.StartsWith("Erika Muster " + oldest.ToShortDateString() + " , " + oldest.ToShortTimeString() + " ", grafisch);
+                Assert.Contains(DateTime.Now.Date.AddHours(7).ToShortTimeString(), grafisch);
                 Assert.DoesNotContain("222", grafisch);
+
+                // A list sorted by a column gives the same chart.
+                start.dgvMessungen.Sort(start.dgvMessungen.Columns["clmSys"], System.ComponentModel.ListSortDirection.Descending);
+                Assert.Equal(grafisch, Report(start, "btnGrafisch"));
             }
         }
 
