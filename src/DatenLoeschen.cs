@@ -73,6 +73,9 @@ namespace MelraTix
         {
             if ( e.RowIndex < 0 )
                 return;
+            // A click on the box itself toggles the cell on its own.
+            if ( e.ColumnIndex == 0 && this.dgvMessungen.Rows[e.RowIndex].Cells[0].GetContentBounds( e.RowIndex ).Contains( e.Location ) )
+                return;
             this.dgvMessungen.EndEdit();
             // A cell that was never ticked holds null, so the first click sets it to true.
             if ( this.dgvMessungen.Rows[e.RowIndex].Cells[0].Value == null)
@@ -230,6 +233,7 @@ namespace MelraTix
                 Graphics g = e.Graphics;
                 Brush gridBrush = new SolidBrush(this.dgvMessungen.BackgroundColor);
                 g.FillRectangle(gridBrush, e.CellBounds);
+                gridBrush.Dispose();
                 Brush p = null;
                 // This assumes the grid row index matches the position in the binding list.
                 BraverexDaten.MESSUNGRow msg = (BraverexDaten.MESSUNGRow)((DataRowView)this.bindingMessung.List[e.RowIndex]).Row;

@@ -52,6 +52,7 @@ namespace MelraTix
             catch (Exception ex)
             {
                 log.Error(ex);
+                CheckConnectionTimer.Enabled = true;
             }
         }
 
@@ -330,13 +331,13 @@ namespace MelraTix
 
         private bool WriteId(string port)
         {
-            // This read happens before the try, so pers must be set whenever shouldWriteId is
-            // raised.
-            string id = pers.tbDeviceId.Text;
             bool success = false;
 
             try
             {
+                // Inside the try, so a request whose person window has closed fails here and is
+                // cleared at the end of the pass.
+                string id = pers.tbDeviceId.Text;
                 UART.PortName = port;
                 UART.Open();
                 UART.ReadTimeout = 500;

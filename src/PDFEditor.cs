@@ -83,7 +83,7 @@ namespace MelraTix
 				
 				CreateContentForTable (mRows, 607, i);
 
-                if (i == 39) { // only 40 per page
+                if (i == 39 && mRows.Length > 40) { // only 40 per page; no page after the last row
 
 
                     // l always mirrors mRows, so dropping its first 40 entries leaves the rows
@@ -138,7 +138,7 @@ namespace MelraTix
 
                 CreateContentForTable (mRows, 432, i);
 
-                if (i == 27) { // only 28 per page
+                if (i == 27 && mRows.Length > 28) { // only 28 per page; no page after the last row
 
 
                     l.RemoveRange(0, 28);

@@ -156,6 +156,34 @@ namespace MelraTix.Tests
         }
 
         [Fact]
+        public void AnIdWriteWhoseWindowHasClosedStopsNeitherPollingNorImport()
+        {
+            using (Ui ui = new Ui())
+            using (Monitor monitor = new Monitor(State("new", TwoReadings)))
+            {
+                StartForm start = ui.Start();
+                ui.On<PersDaten>(pers =>
+                {
+                    ui.Pass();
+                    pers.tbDeviceId.Text = "DC0042";
+                    ui.Answers.Enqueue("Yes");
+                    Ui.Click(pers, "btnSaveID");
+                    // Closed before the next tick.
+                    Ui.Click(pers, "btnAbbr");
+                });
+                Ui.Click(start, "btnBenutzerBearbeiten");
+                ui.Pass(tick: true);
+                Assert.True(DeviceConnector.Instance.CheckConnectionTimer.Enabled);
+                DeviceConnector.Instance.CheckConnectionTimer.Stop();
+
+                Ui.Click(start, "btnImportieren");
+                ui.Pass();
+                Assert.Equal(2, BraverexDatenTests.Saved().MESSUNG.Rows.Count);
+                Assert.Contains("\"id\": \"DC0001\"", monitor.State);
+            }
+        }
+
+        [Fact]
         public void AFailedReadIsAskedAgainElevenTimesThenReported()
         {
             using (Ui ui = new Ui())

@@ -102,8 +102,11 @@ namespace MelraTix.Tests
                 ui.On<DatenLoeschen>(loeschen =>
                 {
                     DataGridView grid = loeschen.dgvMessungen;
-                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["clmSys"].Value == 102);
-                    row.Cells[0].Value = true;
+                    Func<int, int> rowOf = sys => grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["clmSys"].Value == sys).Index;
+                    // Boxes clicked: 102's ticked, 103's ticked and cleared again.
+                    Ui.ClickCell(grid, rowOf(102), 0);
+                    Ui.ClickCell(grid, rowOf(103), 0);
+                    Ui.ClickCell(grid, rowOf(103), 0);
                     Ui.Click(loeschen, "btnLoeschen");
                     Assert.Equal(new[] { 101, 103, 104 }, BraverexDatenTests.Saved().MESSUNG.Select(m => m.SYSTOLE).OrderBy(v => v));
 

@@ -73,14 +73,14 @@ namespace MelraTix.Tests
             return start;
         }
 
-        /// <summary>One polling pass of DeviceConnector, on a thread of its own as a timer tick.</summary>
-        public void Pass()
+        /// <summary>One polling pass of DeviceConnector, on a thread of its own as a timer tick; with tick, through the timer's handler.</summary>
+        public void Pass(bool tick = false)
         {
-            MethodInfo pass = typeof(DeviceConnector).GetMethod("CommunicateWithDevice", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo pass = typeof(DeviceConnector).GetMethod(tick ? "CheckConnectionTimer_Elapsed" : "CommunicateWithDevice", BindingFlags.NonPublic | BindingFlags.Instance);
             Exception error = null;
             Thread thread = new Thread(() =>
             {
-                try { pass.Invoke(DeviceConnector.Instance, null); }
+                try { pass.Invoke(DeviceConnector.Instance, tick ? new object[2] : null); }
                 catch (Exception ex) { error = ex; }
             });
             thread.Start();
@@ -100,6 +100,15 @@ namespace MelraTix.Tests
             Assert.True(grid.BeginEdit(false));
             grid.EditingControl.Text = text;
             grid.EndEdit();
+        }
+
+        /// <summary>Clicks the middle of a grid's cell; the grid's own mouse handling runs, as for a user's click.</summary>
+        public static void ClickCell(DataGridView grid, int row, int column)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
         }
 
         public static T Field<T>(object owner, string field)

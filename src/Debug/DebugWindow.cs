@@ -37,7 +37,7 @@ namespace MelraTix.Debug
             _saveFileDlg.Title = "Export";
             _saveFileDlg.AddExtension = true;
             _saveFileDlg.DefaultExt = "doubleComfort";
-            _saveFileDlg.FileName = "dcExport" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".doubleComfort";
+            _saveFileDlg.FileName = "dcExport" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".doubleComfort";
 
             if (_saveFileDlg.ShowDialog(this) == DialogResult.OK)
             {
@@ -51,6 +51,7 @@ namespace MelraTix.Debug
                     MessageBox.Show(ex.Message);
                 }
             }
+            _saveFileDlg.Dispose();
         }
     }
 }
